@@ -163,9 +163,9 @@ namespace soutez_102
                 }
             }
 
-            // Example: energy 3 entering a wall of strength 2 gives 3 - 1 - 2 = 0, which ends the
-            // game.
-            if (PlanHry.Energie <= 0)
+            // Unless the goal was reached, 0 or less ends the game. Example: energy 3 entering a
+            // wall of strength 2 gives 3 - 1 - 2 = 0.
+            if (Stav != StavHry.VYHRA && PlanHry.Energie <= 0)
             {
                 Stav = StavHry.GAME_OVER;
                 MessageBox.Show("Prohráli jste!", "Bohužel"); 
