@@ -44,6 +44,8 @@ namespace soutez_102
                 }catch(Exception e)
                 {
                     MessageBox.Show(e.Message, "Chyba");
+                    // Cells the row could not give stay empty, so the board can still be drawn.
+                    for (int x = 0; x < Sirka; x++) plan[x, y] = plan[x, y] ?? new Policko();
                 }
             }
 
