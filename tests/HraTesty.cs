@@ -103,29 +103,19 @@ namespace soutez_102.Tests
             }
         }
 
-        [Fact]
-        public void JidloPridaAZmizi()
+        // Food adds its strength and disappears; a wall charges on every entry and stays.
+        [Theory]
+        [InlineData("J3", 5, "7", "5")]
+        [InlineData("Z2", 9, "6", "2")]
+        public void PolickoPriVstupuAPriNavratu(string policko, int energie, string poVstupu, string poNavratu)
         {
             using (TestovaciOkno okno = new TestovaciOkno())
             {
-                okno.Nacti(Okna.Uroven(5, 2, 2, "V0,J3", "V0,V0"));
+                okno.Nacti(Okna.Uroven(energie, 2, 2, "V0," + policko, "V0,V0"));
                 okno.Klavesy("D");
-                Assert.Equal("7", okno.Energie);
+                Assert.Equal(poVstupu, okno.Energie);
                 okno.Klavesy("AD");
-                Assert.Equal("5", okno.Energie);
-            }
-        }
-
-        [Fact]
-        public void ZedStrhavaPriKazdemVstupuAZustava()
-        {
-            using (TestovaciOkno okno = new TestovaciOkno())
-            {
-                okno.Nacti(Okna.Uroven(9, 2, 2, "V0,Z2", "V0,V0"));
-                okno.Klavesy("D");
-                Assert.Equal("6", okno.Energie);
-                okno.Klavesy("AD");
-                Assert.Equal("2", okno.Energie);
+                Assert.Equal(poNavratu, okno.Energie);
             }
         }
 
