@@ -27,9 +27,11 @@ namespace soutez_102
         {
             MessageBox.Show("Start");
             int tahy = 0;
-            //Pokud nejsem v cili a mam alespon 1 energii na dalsi tah, zacinam hledat cestu
-            while (!JeVCili() && _PlanHry.Energie > 0)
+            bool zaseklSe = false;
+            //Pokud nejsem v cili, mam alespon 1 energii na dalsi tah a nejsem zaseknuty, zacinam hledat cestu
+            while (!JeVCili() && _PlanHry.Energie > 0 && !zaseklSe)
             {
+                int tahyPredPruchodem = tahy;
                 List<SmerPohybu> toDoHodnota = new List<SmerPohybu>();
                 Souradnice s_plyn = ZiskejSouradniceCile();
                 Souradnice s_pacman = ZiskejSouradnicePacmana();
@@ -44,6 +46,7 @@ namespace soutez_102
 
                 foreach (SmerPohybu smer in toDoHodnota)
                 {
+                    Souradnice predTahem = new Souradnice(ZiskejSouradnicePacmana().X, ZiskejSouradnicePacmana().Y);
                     switch (smer)
                     {
                         case SmerPohybu.NAHORU:
@@ -84,6 +87,9 @@ namespace soutez_102
 
                             break;
                     }
+                    // A refused step leaves the player in place, so it costs nothing and is not
+                    // counted.
+                    if (predTahem.X == ZiskejSouradnicePacmana().X && predTahem.Y == ZiskejSouradnicePacmana().Y) continue;
                     //Odectu energii za tah
                     tahy++;
                     _PlanHry.Energie--;
@@ -94,7 +100,9 @@ namespace soutez_102
                     _Canvas.Refresh();
                 }
 
-                if (_PlanHry.Energie <= 0 && !JeVCili())
+                // When every step of a pass was refused, nothing changes any more, so the solve ends.
+                zaseklSe = tahy == tahyPredPruchodem;
+                if ((_PlanHry.Energie <= 0 || zaseklSe) && !JeVCili())
                     MessageBox.Show("Game Over");
 
                 if (JeVCili())

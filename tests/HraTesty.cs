@@ -193,8 +193,8 @@ namespace soutez_102.Tests
             using (TestovaciOkno okno = new TestovaciOkno())
             {
                 okno.Nacti(File.ReadAllText("priklad.json"));
-                Assert.Equal(new[] { ": Start", ": Vyřešeno, délka cesty: 9" }, okno.Klikni("AIbtn"));
-                Assert.Equal("0", okno.Energie);
+                Assert.Equal(new[] { ": Start", ": Vyřešeno, délka cesty: 7" }, okno.Klikni("AIbtn"));
+                Assert.Equal("2", okno.Energie);
             }
         }
 
@@ -203,8 +203,10 @@ namespace soutez_102.Tests
         {
             using (TestovaciOkno okno = new TestovaciOkno())
             {
-                okno.Nacti(Okna.Uroven(2, 2, 1, "V0,Z0"));
+                okno.Nacti(Okna.Uroven(9, 4, 1, "V0,Z2,Z0,V0"));
                 Assert.Equal(new[] { ": Start", ": Game Over" }, okno.Klikni("AIbtn"));
+                // Only the wall of 2 was entered: the refused steps after it cost nothing.
+                Assert.Equal("6", okno.Energie);
             }
         }
 
