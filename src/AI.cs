@@ -187,9 +187,10 @@ namespace soutez_102
 
         /// <summary>
         /// Forecasts the energy after stepping onto (x, y): one for the step, plus the cell effect.
-        /// Returns true when the result would drop below zero. Strength-0 walls and bombs always
-        /// count as fatal, which is how the solver avoids impassable walls. Example: energy 2 with
-        /// a bomb of 3 gives 2 - 1 - 3 = -2, so true. Energy 4 with food of 3 gives 6.
+        /// Returns true when the result would drop below zero, or reach zero off the goal. Strength-0
+        /// walls and bombs always count as fatal, which is how the solver avoids impassable walls.
+        /// Example: energy 2 with a bomb of 3 gives 2 - 1 - 3 = -2, so true. Energy 4 with food of 3
+        /// gives 6.
         /// </summary>
         private bool ZabilByMneTahNa(int x, int y)
         {
@@ -210,7 +211,8 @@ namespace soutez_102
                     break;
             }
 
-            if (novaEnergie < 0) return true;
+            // Off the goal the game ends at 0 too, while on the goal 0 still wins.
+            if (novaEnergie < 0 || novaEnergie == 0 && !(x == ZiskejSouradniceCile().X && y == ZiskejSouradniceCile().Y)) return true;
             return false;
         }
     }

@@ -213,7 +213,7 @@ namespace soutez_102
 
         /// <summary>
         /// Same forecast as the solver uses: one for the step plus the cell effect, true below
-        /// zero. Strength-0 walls and bombs always count as fatal.
+        /// zero or at zero off the goal. Strength-0 walls and bombs always count as fatal.
         /// </summary>
         private Boolean ZabilByMneTahNa(int x, int y)
         {
@@ -234,7 +234,8 @@ namespace soutez_102
                     break;
             }
 
-            if (novaEnergie < 0) return true;
+            // Off the goal the game ends at 0 too, while on the goal 0 still wins.
+            if (novaEnergie < 0 || novaEnergie == 0 && !(x == ZiskejSouradniceCile().X && y == ZiskejSouradniceCile().Y)) return true;
             return false;
         }
     }

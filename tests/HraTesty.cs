@@ -149,6 +149,8 @@ namespace soutez_102.Tests
         public void CilSPosledniEnergiiJeJenVyhra()
         {
             Hra hra = new Hra(JsonConvert.DeserializeObject<HerniPlanData>(Okna.Uroven(1, 2, 1, "V0,V0")));
+            // Protection lets the last energy take the player onto the goal.
+            hra.ModOchrany = true;
             var zpravy = Okna.Zachyt(() =>
             {
                 if (hra.Pohyb(SmerPohybu.DOPRAVA)) hra.ProcesPoTahu();
@@ -163,7 +165,7 @@ namespace soutez_102.Tests
             using (TestovaciOkno okno = new TestovaciOkno())
             {
                 okno.safeBtn.Checked = true;
-                okno.Nacti(Okna.Uroven(3, 2, 2, "V0,B5", "V0,V0"));
+                okno.Nacti(Okna.Uroven(3, 2, 2, "V0,B2", "V0,V0"));
                 Assert.Empty(okno.Klavesy("D"));
                 Assert.Equal("3", okno.Energie);
 
