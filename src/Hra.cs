@@ -48,9 +48,11 @@ namespace soutez_102
                     Policko policko = ZiskejPolicko(x, y);
                     g.FillRectangle(policko.ZiskejBarvu(), newX, newY, _VelikostPolicka, _VelikostPolicka);
 
-                    if(policko.ZiskejObrazek() != null)
+                    // Each image is loaded anew, so it is released once drawn.
+                    using (Image obrazek = policko.ZiskejObrazek())
+                    if(obrazek != null)
                     {
-                        g.DrawImage(policko.ZiskejObrazek(), newX, newY, _VelikostPolicka, _VelikostPolicka);                        
+                        g.DrawImage(obrazek, newX, newY, _VelikostPolicka, _VelikostPolicka);                        
                     }
 
                     if(policko.Typ != TypPolicka.PRAZDNE)
@@ -58,15 +60,18 @@ namespace soutez_102
                         // Strength 0 is drawn as ∞, since it marks impassable walls and fatal
                         // bombs.
                         String silaPolicka = policko.SilaPolicka > 0 ? policko.SilaPolicka.ToString() : "∞";
-                        g.DrawString(silaPolicka, new Font(FontFamily.GenericSansSerif, _VelikostFontu), policko.ZiskejBarvuTextu(), newX + _VelikostFontu / 2, newY + _VelikostFontu / 2);
+                        using (Font font = new Font(FontFamily.GenericSansSerif, _VelikostFontu))
+                        g.DrawString(silaPolicka, font, policko.ZiskejBarvuTextu(), newX + _VelikostFontu / 2, newY + _VelikostFontu / 2);
                     }
                 }
             }
             // The goal and the player are drawn after the grid so they sit on top, with the player
             // last.
-            g.DrawImage(Image.FromFile("img/finish32.png"), _VelikostPolicka*PlanHry.SouradniceCile.X, _VelikostPolicka * PlanHry.SouradniceCile.Y, _VelikostPolicka, _VelikostPolicka);
+            using (Image cil = Image.FromFile("img/finish32.png"))
+            g.DrawImage(cil, _VelikostPolicka*PlanHry.SouradniceCile.X, _VelikostPolicka * PlanHry.SouradniceCile.Y, _VelikostPolicka, _VelikostPolicka);
             
-            g.DrawImage(Image.FromFile("img/pacman.png"), _VelikostPolicka * ZiskejSouradnicePacmana().X, _VelikostPolicka * ZiskejSouradnicePacmana().Y, _VelikostPolicka, _VelikostPolicka);
+            using (Image pacman = Image.FromFile("img/pacman.png"))
+            g.DrawImage(pacman, _VelikostPolicka * ZiskejSouradnicePacmana().X, _VelikostPolicka * ZiskejSouradnicePacmana().Y, _VelikostPolicka, _VelikostPolicka);
         }
 
         public void Restart()
