@@ -32,19 +32,19 @@ namespace soutez_102
             while (!JeVCili() && _PlanHry.Energie > 0 && !zaseklSe)
             {
                 int tahyPredPruchodem = tahy;
-                List<SmerPohybu> toDoHodnota = new List<SmerPohybu>();
-                Souradnice s_plyn = ZiskejSouradniceCile();
+                List<SmerPohybu> smery = new List<SmerPohybu>();
+                Souradnice s_cil = ZiskejSouradniceCile();
                 Souradnice s_pacman = ZiskejSouradnicePacmana();
 
 
                 // At least one direction is always listed, because the loop runs only while the
                 // player is off the goal.
-                if (s_plyn.X < s_pacman.X) toDoHodnota.Add(SmerPohybu.DOLEVA);
-                if (s_plyn.X > s_pacman.X) toDoHodnota.Add(SmerPohybu.DOPRAVA);
-                if (s_plyn.Y < s_pacman.Y) toDoHodnota.Add(SmerPohybu.NAHORU);
-                if (s_plyn.Y > s_pacman.Y) toDoHodnota.Add(SmerPohybu.DOLU);
+                if (s_cil.X < s_pacman.X) smery.Add(SmerPohybu.DOLEVA);
+                if (s_cil.X > s_pacman.X) smery.Add(SmerPohybu.DOPRAVA);
+                if (s_cil.Y < s_pacman.Y) smery.Add(SmerPohybu.NAHORU);
+                if (s_cil.Y > s_pacman.Y) smery.Add(SmerPohybu.DOLU);
 
-                foreach (SmerPohybu smer in toDoHodnota)
+                foreach (SmerPohybu smer in smery)
                 {
                     Souradnice predTahem = new Souradnice(ZiskejSouradnicePacmana().X, ZiskejSouradnicePacmana().Y);
                     switch (smer)
