@@ -124,7 +124,7 @@ namespace soutez_102
             {
                 // The solver runs entirely in its constructor and works on the current board, so
                 // it continues from the position reached by hand.
-                AI ai = new AI(_Hra.PlanHry, canvas);
+                new AI(_Hra.PlanHry, canvas);
             }
         }
 
